@@ -3,11 +3,6 @@ using System.Windows.Forms;
 using CefSharp.WinForms;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using Newtonsoft.Json;
-using System.Management;
-using ZXing;
-using ZXing.Common;
-using ZXing.QrCode;
 
 namespace RealPictureAI
 {
