@@ -22,9 +22,8 @@ namespace RealPictureAI
             {
                 if (q.Name == "buy_chrome")
                 {
-                    ChromiumWebBrowser chr1 = (ChromiumWebBrowser)q;
                     // 执行页面上的js函数
-                     chr1.ExecuteScriptAsync("OkFunc()");
+                    ((ChromiumWebBrowser)q).ExecuteScriptAsync("OkFunc()");
                 }
             }
         }
